@@ -1239,11 +1239,11 @@ internal unsafe partial class Module
 		CSky* pCSky = @this;
 		(*(float*) (((byte *)pCSky + 0xfcL))) = ((*(float*) (((byte *)pCSky + 0xfcL))) + (plus));
 
-		// Wraps the scroll offset; for example 1.25 becomes 1 - 1.25 = -0.25, which mirrors the
-		// value instead of subtracting 1, so later offsets count up from below zero.
+		// Wraps the scroll offset by subtracting 1; for example 1.25 becomes 0.25, where the
+		// texture continues.
 		float offset = (*(float*) (((byte *)pCSky + 0xfcL)));
 		if ((offset > 1.0f)) {
-			(*(float*) (((byte *)pCSky + 0xfcL))) = 1.0f - ((*(float*) (((byte *)pCSky + 0xfcL))));
+			(*(float*) (((byte *)pCSky + 0xfcL))) = ((*(float*) (((byte *)pCSky + 0xfcL)))) - 1.0f;
 		}
 	}
 

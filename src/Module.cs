@@ -2136,15 +2136,17 @@ internal unsafe partial class Module
 	// void CDirectGraphics::BeginDraw() - clears the back buffer and depth buffer and starts the scene
 	public static void gm(CDirectGraphics* @this)
 	{
-		IDirect3DDevice9_Clear(pDevice, 0x0, null, 0x3, 0xff000000, 1.0f, 0x0);
-		IDirect3DDevice9_BeginScene(pDevice);
+		IDirect3DDevice9* pDev = (IDirect3DDevice9*)(*(int*) (((byte *)@this + 0x4L)));
+		IDirect3DDevice9_Clear(pDev, 0x0, null, 0x3, 0xff000000, 1.0f, 0x0);
+		IDirect3DDevice9_BeginScene(pDev);
 	}
 
 	// void CDirectGraphics::EndDraw() - ends the scene and shows it
 	public static void gi(CDirectGraphics* @this)
 	{
-		IDirect3DDevice9_EndScene(pDevice);
-		IDirect3DDevice9_Present(pDevice, null, null, null, null);
+		IDirect3DDevice9* pDev = (IDirect3DDevice9*)(*(int*) (((byte *)@this + 0x4L)));
+		IDirect3DDevice9_EndScene(pDev);
+		IDirect3DDevice9_Present(pDev, null, null, null, null);
 	}
 
 	// CTitle::CTitle() - the title picture and its sprite

@@ -1659,9 +1659,9 @@ internal unsafe partial class Module
 	public static int ne(CSky* @this, sbyte* tfname, uint wid, uint hei, uint color, int id)
 	{
 		int result;
-		// Only ids up to 2 are accepted; a negative id is not rejected and would address memory
-		// before the first texture slot.
-		if ((id > 0x2)) {
+		// Only ids 0 and 1, the two slots the destructor releases, are accepted; a negative id is
+		// not rejected and would address memory before the first texture slot.
+		if ((id > 0x1)) {
 			result = 0x0;
 		} else {
 			// Texture slots are 52 bytes apart starting at 0x54, so id 1 is at 0x88, the one also
@@ -1899,8 +1899,9 @@ internal unsafe partial class Module
 	// int WaveSoundRead::Open(CHAR *strFilename)
 	public static int pg(CWaveSoundRead* @this, sbyte* strFilename)
 	{
-		// A format block from an earlier Open is freed first so reopening does not leak it; the
-		// earlier mmio handle is not closed here.
+		// A format block and mmio handle from an earlier Open are freed and closed first so
+		// reopening does not leak them.
+		pj(@this);
 		if (((*(int*) @this) != 0x0)) {
 			delete((void*)(*(int*) @this));
 			(*(int*) @this) = 0x0;
@@ -1929,9 +1930,9 @@ internal unsafe partial class Module
 
 	// int WaveSoundRead::DestroyObject()
 	public static int pj(CWaveSoundRead* @this) {
-		// Closes the handle without clearing the field, so calling this twice closes the same
-		// handle twice.
+		// Closes the handle and clears the field, so calling this twice closes it only once.
 		mmioClose((HMMIO__*)(*(int*) (((byte *)@this + 0x4L))), 0x0);
+		(*(int*) (((byte *)@this + 0x4L))) = 0x0;
 		int result = 0x0;
 		return result;
 	}

@@ -94,12 +94,15 @@ public unsafe class RuleTests
 	}
 
 	[Fact]
-	public void SkyOffsetWrapsBySubtractingOne()
+	public void SkyOffsetWrapsBySubtractingOneAndTakesTextureIdsZeroAndOne()
 	{
 		byte* sky = stackalloc byte[0x100];
 		*(float*)(sky + 0xfc) = 0.9f;
 		Module.jq((CSky*)sky, 0.35f);
 		Assert.Equal(0.25f, *(float*)(sky + 0xfc), 5);
+		// Id 2 has no slot the destructor releases
+		Assert.Equal(0, Module.ne((CSky*)sky, S(Path.Combine(PlayTests.Root, "data/sky.bmp")), 0, 0, 0, 2));
+		Assert.Equal(0, *(int*)(sky + 0xbc));
 	}
 
 	[Fact]

@@ -994,7 +994,7 @@ internal unsafe partial class Module
 		return pOut;
 	}
 
-	// void CXFile::v2()
+	// void CXFile::~CXFile()
 	public static void hc(CXFile* @this) {
 		hj(@this);
 	}
@@ -1023,7 +1023,7 @@ internal unsafe partial class Module
 		}
 	}
 
-	// void CFont::v2()
+	// void CFont::~CFont()
 	public static void hq(CFont* @this) {
 		hs(@this);
 	}
@@ -1092,14 +1092,14 @@ internal unsafe partial class Module
 		return pOut;
 	}
 
-	// D3DXVECTOR3* CMatrix::v1(D3DXVECTOR3* pOut)
+	// D3DXVECTOR3* CMatrix::GetPosition(D3DXVECTOR3* pOut)
 	public static D3DXVECTOR3* ib(CMatrix* @this, D3DXVECTOR3* pOut)
 	{
 		fj(pOut, (*(float*) (((byte *)@this + 0x80L))), (*(float*) (((byte *)@this + 0x84L))), (*(float*) (((byte *)@this + 0x88L))));
 		return pOut;
 	}
 
-	// void CMatrix::v3(D3DXVECTOR3 *lpvDest, D3DXVECTOR3 *lpvSrc)
+	// void CMatrix::Normalize(D3DXVECTOR3 *lpvDest, D3DXVECTOR3 *lpvSrc)
 	public static void ic(CMatrix* @this, D3DXVECTOR3* lpvDest, D3DXVECTOR3* lpvSrc)
 	{
 		// A zero-length source divides by zero and writes infinities or NaN into the destination.
@@ -1178,7 +1178,7 @@ internal unsafe partial class Module
 		return pOut;
 	}
 
-	// void CMatrix::v3(float x, float y, float z)
+	// void CMatrix::Move(float x, float y, float z)
 	public static void jd(CMatrix* @this, float x, float y, float z)
 	{
 		CMatrix* pCMatrix = @this;
@@ -1187,6 +1187,7 @@ internal unsafe partial class Module
 		(*(float*) (((byte *)pCMatrix + 0x88L))) = ((*(float*) (((byte *)pCMatrix + 0x88L))) + (z));
 	}
 
+	// void CStage::~CStage()
 	public static void jf(CStage* @this) {
 		hj((CXFile*)@this);
 	}
@@ -1638,7 +1639,7 @@ internal unsafe partial class Module
 		return result;
 	}
 
-	// CCamera::v2(D3DXMATRIX *view)
+	// void CCamera::GetView(D3DXMATRIX *view)
 	public static void mq(CCamera* @this, D3DXMATRIX* view)
 	{
 		D3DXMatrixLookAtLH(view, (D3DXVECTOR3*) (((byte *)@this + 0x40L)), (D3DXVECTOR3*) (((byte *)@this + 0x4cL)), (D3DXVECTOR3*) (((byte *)@this + 0x58L)));
@@ -1756,7 +1757,7 @@ internal unsafe partial class Module
 		(*(int*) @this) = Second;	
 	}
 
-	// void CTimer::v6()
+	// void CTimer::Update()
 	public static void og(CTimer* @this)
 	{
 		CTimer* pCTimer = @this;
@@ -1810,6 +1811,7 @@ internal unsafe partial class Module
 		return @this;
 	}
 
+	// void CSound::~CSound()
 	public static void ol(CSound* @this) {
 		oo(@this);
 	}

@@ -874,8 +874,7 @@ internal unsafe partial class Module
 
 	// int CGame::GetHwnd()
 	public static int fu(CGame* @this) {
-		int hwnd = (*(int*) (((byte *)@this + 0x44L)));
-		return hwnd;
+		return (*(int*) (((byte *)@this + 0x44L)));
 	}
 
 	// void CGameMain::UpdateDirectory()
@@ -886,8 +885,7 @@ internal unsafe partial class Module
 
 	// HWND__* CGameMain::GetHwnd()
 	public static HWND__* fx(CGameMain* @this) {
-		HWND__* hwnd = (HWND__*)(*(int*) (((byte *)@this + 0x108L)));
-		return hwnd;
+		return (HWND__*)(*(int*) (((byte *)@this + 0x108L)));
 	}
 
 	// void* CTitle::Destructor(uint flags)
@@ -1039,25 +1037,19 @@ internal unsafe partial class Module
 	// float acosf (float _X)
 	public static float acosf( float _X)
 	{
-		float result;
-		result = (float)(acos( ((double)(_X))));
-		return result;
+		return (float)acos((double)_X);
 	}
 
 	// float sqrtf (float _X)
 	public static float sqrtf( float _X)
 	{
-		float result;
-		result = (float)(sqrt( ((double)(_X))));
-		return result;
+		return (float)sqrt((double)_X);
 	}
 
 	// float acos (float _X)
 	public static float acos( float _X)
 	{
-		float result;
-		result = acosf(_X);
-		return result;
+		return acosf(_X);
 	}
 
 	// _D3DXMATRIXA16::_D3DXMATRIXA16 (_D3DXMATRIXA16* this, D3DXMATRIX* source)
@@ -1070,17 +1062,13 @@ internal unsafe partial class Module
 	// float D3DXVec3Length(D3DXVECTOR3 *pV)
 	public static float D3DXVec3Length(D3DXVECTOR3* pV)
 	{
-		float result;
-		result = sqrtf(((((((*(float*) pV)) * ((*(float*) pV))) + ((((*(float*) ((byte*)pV + 0x4L))) * ((*(float*) ((byte*)pV + 0x4L)))))) + ((((*(float*) ((byte*)pV + 0x8L))) * ((*(float*) ((byte*)pV + 0x8L))))))));
-		return result;
+		return sqrtf(((((((*(float*) pV)) * ((*(float*) pV))) + ((((*(float*) ((byte*)pV + 0x4L))) * ((*(float*) ((byte*)pV + 0x4L)))))) + ((((*(float*) ((byte*)pV + 0x8L))) * ((*(float*) ((byte*)pV + 0x8L))))))));
 	}
 
 	// float D3DXVec3Dot(D3DXVECTOR3 *pV1, D3DXVECTOR3 *pV2)
 	public static float D3DXVec3Dot(D3DXVECTOR3* pV1, D3DXVECTOR3* pV2)
 	{
-		float result;
-		result = ((((((*(float*) pV1)) * ((*(float*) pV2))) + ((((*(float*) ((byte*)pV1 + 0x4L))) * ((*(float*) ((byte*)pV2 + 0x4L)))))) + ((((*(float*) ((byte*)pV1 + 0x8L))) * ((*(float*) ((byte*)pV2 + 0x8L))))))) ;
-		return result;
+		return ((((((*(float*) pV1)) * ((*(float*) pV2))) + ((((*(float*) ((byte*)pV1 + 0x4L))) * ((*(float*) ((byte*)pV2 + 0x4L)))))) + ((((*(float*) ((byte*)pV1 + 0x8L))) * ((*(float*) ((byte*)pV2 + 0x8L)))))));
 	}
 
 	// D3DXVECTOR3 *D3DXVec3Subtract(D3DXVECTOR3 *pOut, D3DXVECTOR3 *pV1, D3DXVECTOR3 *pV2)
@@ -1294,17 +1282,13 @@ internal unsafe partial class Module
 	// float sinf (float _X)
 	public static float sinf( float _X)
 	{
-		float result;
-		result = (float)(sin( ((double)(_X))));
-		return result;
+		return (float)sin((double)_X);
 	}
 
 	// float sin (float _X)
 	public static float sin( float _X)
 	{
-		float result;
-		result = sinf(_X);
-		return result;
+		return sinf(_X);
 	}
 
 	// D3DXVECTOR2::D3DXVECTOR2 (D3DXVECTOR2 *this, float x, float y)
@@ -1458,8 +1442,7 @@ internal unsafe partial class Module
 	// int CPartsObject::vSetNo(uint No)
 	public static int la( CPartsObject* @this, uint No) {
 		(*(int*) (((byte *)@this + 0x18L))) = (int)(No);
-		int result = 0x1;
-		return result;
+		return 0x1;
 	}
 
 	// int CPartsObject::vSetParts(CParts *pParts, uint No, D3DXMATRIX *mat, int workflg)
@@ -1577,8 +1560,7 @@ internal unsafe partial class Module
 
 	// int CTimer::GetPauseTime()
 	public static int lt(CTimer* @this) {
-		int pauseTime = (*(int*) (((byte *)@this + 0x4cL)));
-		return pauseTime;
+		return (*(int*) (((byte *)@this + 0x4cL)));
 	}
 
 	// D3DXVECTOR3* CMatrix::v2(D3DXVECTOR3* pOut)
@@ -1626,17 +1608,13 @@ internal unsafe partial class Module
 	// float tanf (float _X)
 	public static float tanf( float _X)
 	{
-		float result;
-		result = ((float)(tan( ((double)(_X)))));
-		return result;
+		return (float)tan((double)_X);
 	}
 
 	// float tan (float _X)
 	public static float tan( float _X)
 	{
-		float result;
-		result = tanf(_X);
-		return result;
+		return tanf(_X);
 	}
 
 	// void CCamera::GetView(D3DXMATRIX *view)
@@ -1720,8 +1698,7 @@ internal unsafe partial class Module
 			alpha = ((uint)((double) (((*(float*) ((byte*)pColor + 0xcL))) * 255.0f + 0.5f)));
 		}
 		// Packed as ARGB; opaque red (1,0,0,1) gives 0xFFFF0000.
-		uint id = alpha << 24 | red << 16 | green << 8 | blue;
-		return id;
+		return alpha << 24 | red << 16 | green << 8 | blue;
 	}
 
 	// void CFile::Close()
@@ -1748,8 +1725,7 @@ internal unsafe partial class Module
 	// int CTimer::vXFileSet(sbyte* fname, int wid, int hei, uint color)
 	public static int oe( CTimer* @this, sbyte* fname, int wid, int hei, uint color)
 	{
-		int result = kg((CTexture*) (((byte *)@this + 0x4L)), fname, ((uint)(wid)), ((uint)(hei)), color);
-		return result;
+		return kg((CTexture*) (((byte *)@this + 0x4L)), fname, ((uint)(wid)), ((uint)(hei)), color);
 	}
 
 	// void CTimer::Init(int Second)
@@ -1791,8 +1767,7 @@ internal unsafe partial class Module
 
 	// IDirectSound8 *CSound::GetDirectSound8()
 	public static IDirectSound8* oi(CSound* @this) {
-		IDirectSound8* directSound = (IDirectSound8*)(*(int*) @this);
-		return directSound;
+		return (IDirectSound8*)(*(int*) @this);
 	}
 
 	// CSound::CSound(this)
@@ -1912,22 +1887,19 @@ internal unsafe partial class Module
 		if ((result < 0x0)) {
 			return result;
 		}
-		result = ph(@this);
-		return result;
+		return ph(@this);
 	}
 
 	// int WaveSoundRead::WaveStartDataRead()
 	public static int ph(CWaveSoundRead* @this)
 	{
-		int result = WaveStartDataRead((HMMIO__**)((byte*)@this + 0x4L), (_MMCKINFO*)((byte*)@this + 0x8L), (_MMCKINFO*)((byte*)@this + 0x1cL));
-		return result;
+		return WaveStartDataRead((HMMIO__**)((byte*)@this + 0x4L), (_MMCKINFO*)((byte*)@this + 0x8L), (_MMCKINFO*)((byte*)@this + 0x1cL));
 	}
 
 	// int WaveSoundRead::WaveReadFile(uint nSizeToRead, byte *pbData, uint *pnSizeRead)
 	public static int pi( CWaveSoundRead* @this, uint nSizeToRead, byte* pbData, uint* pnSizeRead)
 	{
-		int result = WaveReadFile((*(int*) (((byte *)@this + 0x4L))), nSizeToRead, pbData, (_MMCKINFO*) (((byte *)@this + 0x8L)), pnSizeRead);
-		return result;
+		return WaveReadFile((*(int*) (((byte *)@this + 0x4L))), nSizeToRead, pbData, (_MMCKINFO*) (((byte *)@this + 0x8L)), pnSizeRead);
 	}
 
 	// int WaveSoundRead::DestroyObject()
@@ -1935,8 +1907,7 @@ internal unsafe partial class Module
 		// Closes the handle and clears the field, so calling this twice closes it only once.
 		mmioClose((HMMIO__*)(*(int*) (((byte *)@this + 0x4L))), 0x0);
 		(*(int*) (((byte *)@this + 0x4L))) = 0x0;
-		int result = 0x0;
-		return result;
+		return 0x0;
 	}
 
 	// The running CGameMain and its device, for the scenes and the loaders

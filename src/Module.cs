@@ -780,14 +780,14 @@ internal unsafe partial class Module
 	// D3DXFLOAT16::D3DXFLOAT16 (D3DXFLOAT16* this, D3DXFLOAT16* source)
 	public static D3DXFLOAT16* fi(D3DXFLOAT16* @this, D3DXFLOAT16* source)
 	{
-		(*(ushort*) (((byte *)@this))) = (*(ushort*) (((byte *)source)));
+		(*(ushort*) @this) = (*(ushort*) source);
 		return @this;
 	}
 
 	// D3DXVECTOR3::D3DXVECTOR3 (D3DXVECTOR3* this, float x, float y, float z)
 	public static D3DXVECTOR3* fj(D3DXVECTOR3* @this, float x, float y, float z)
 	{
-		(*(float*) (((byte *)@this))) = x;
+		(*(float*) @this) = x;
 		(*(float*) (((byte *)@this + 0x4L))) = y;
 		(*(float*) (((byte *)@this + 0x8L))) = z;
 		return @this;
@@ -1055,7 +1055,7 @@ internal unsafe partial class Module
 	// _D3DXMATRIXA16::_D3DXMATRIXA16 (_D3DXMATRIXA16* this, D3DXMATRIX* source)
 	public static _D3DXMATRIXA16* ia(_D3DXMATRIXA16* @this, D3DXMATRIX* source)
 	{
-		memcpy(@this, source, ((uint)((byte)0x40)));
+		memcpy(@this, source, 0x40);
 		return @this;
 	}
 
@@ -1105,7 +1105,7 @@ internal unsafe partial class Module
 		fh((D3DXMATRIX*)((byte*)pTHING + 0x64L));
 		// The memset runs after the member constructors and zeroes all 0xa4 bytes, including the
 		// vector and both matrices they just set up.
-		memset( @this, 0x0, ((uint)((byte)0xa4)));
+		memset( @this, 0x0, 0xa4);
 		return @this;
 	}
 
@@ -1121,7 +1121,7 @@ internal unsafe partial class Module
 		ik((THING*)((byte*)pCModel + 0x104L));
 		// Clears 0x50 bytes starting at 0x1a8, after the base and THING parts are built, so those
 		// two parts are left untouched.
-		memset((byte*)pCModel + 0x1a8L, 0x0, ((uint)((byte)0x50)));
+		memset((byte*)pCModel + 0x1a8L, 0x0, 0x50);
 		return @this;
 	}
 
@@ -1304,7 +1304,7 @@ internal unsafe partial class Module
 		CTexture* pCTexture = @this;
 		(*(int*) (((byte *)pCTexture))) = 0x0;
 		(*(int*) (((byte *)pCTexture + 0x4L))) = 0x0;
-		memset((byte*)pCTexture + 0x8L, 0x0, ((uint)((byte)0x1c)));
+		memset((byte*)pCTexture + 0x8L, 0x0, 0x1c);
 		SetRect((tagRECT*)((byte*)pCTexture + 0x24L), 0x0, 0x0, 0x0, 0x0);
 		return @this;
 	}
@@ -1402,7 +1402,7 @@ internal unsafe partial class Module
 		CPartsObject* pCPartsObject = @this;
 		fh((D3DXMATRIX*)((byte*)pCPartsObject + 0x1cL));
 		(*(int*) pCPartsObject) = 0x0;
-		(*(int*) (((byte *)pCPartsObject + 0x18L))) = (int)(-1);
+		(*(int*) (((byte *)pCPartsObject + 0x18L))) = -1;
 		// The matrix is set to identity so a part with no transform set yet draws at its own
 		// origin.
 		D3DXMatrixIdentity((D3DXMATRIX*) ((byte*)pCPartsObject + 0x1cL));
@@ -1490,17 +1490,17 @@ internal unsafe partial class Module
 
 	// void CPartsObject::vControlMode4()
 	public static void lh(CPartsObject* @this) {
-		(*(float*) (((byte *)@this + 0x50L))) = sin((float)(double)(timeGetTime()) / 2000.0f) * 100.0f + 100.0f;
+		(*(float*) (((byte *)@this + 0x50L))) = sin((float)timeGetTime() / 2000.0f) * 100.0f + 100.0f;
 	}
 
 	// void CPartsObject::vControlMode5()
 	public static void li(CPartsObject* @this) {
-		(*(float*) (((byte *)@this + 0x4cL))) = sin((float)(double)(timeGetTime()) / 2000.0f) * 100.0f + 100.0f;
+		(*(float*) (((byte *)@this + 0x4cL))) = sin((float)timeGetTime() / 2000.0f) * 100.0f + 100.0f;
 	}
 
 	// void CPartsObject::vControlMode6()
 	public static void lj(CPartsObject* @this) {
-		(*(float*) (((byte *)@this + 0x54L))) = sin((float)(double)(timeGetTime()) / 2000.0f) * 100.0f + 100.0f;
+		(*(float*) (((byte *)@this + 0x54L))) = sin((float)timeGetTime() / 2000.0f) * 100.0f + 100.0f;
 	}
 
 	// void* CPartsObject::Destructor(uint flags)
@@ -1547,7 +1547,7 @@ internal unsafe partial class Module
 	// D3DXMATRIX::D3DXMATRIX (D3DXMATRIX* this, D3DMATRIX* source)
 	public static D3DXMATRIX* fh(D3DXMATRIX* @this, _D3DMATRIX* source)
 	{
-		memcpy(@this, source, ((uint)((byte)0x40)));
+		memcpy(@this, source, 0x40);
 		return @this;
 	}
 
@@ -1653,7 +1653,7 @@ internal unsafe partial class Module
 	// D3DXCOLOR::D3DXCOLOR (D3DXCOLOR* this, float r, float g, float b, float a)
 	public static D3DXCOLOR* nf( D3DXCOLOR* @this, float r, float g, float b, float a)
 	{
-		(*(float*) (((byte *)@this))) = r;
+		(*(float*) @this) = r;
 		(*(float*) (((byte *)@this + 0x4L))) = g;
 		(*(float*) (((byte *)@this + 0x8L))) = b;
 		(*(float*) (((byte *)@this + 0xcL))) = a;
@@ -1671,7 +1671,7 @@ internal unsafe partial class Module
 		} else {
 			// Each channel is clamped to 0..1 then rounded; for example 0.5 gives 0.5*255+0.5 =
 			// 128.
-			red = ((uint)((double) (((*(float*) pColor)) * 255.0f + 0.5f)));
+			red = (uint)(((*(float*) pColor)) * 255.0f + 0.5f);
 		}
 		uint green;
 		if ((((*(float*) ((byte*)pColor + 0x4L))) >= 1.0f)) {
@@ -1679,7 +1679,7 @@ internal unsafe partial class Module
 		} else if ((((*(float*) ((byte*)pColor + 0x4L))) <= 0.0f)) {
 			green = 0x0;
 		} else {
-			green = ((uint)((double) (((*(float*) ((byte*)pColor + 0x4L))) * 255.0f + 0.5f)));
+			green = (uint)(((*(float*) ((byte*)pColor + 0x4L))) * 255.0f + 0.5f);
 		}
 		uint blue;
 		if ((((*(float*) ((byte*)pColor + 0x8L))) >= 1.0f)) {
@@ -1687,7 +1687,7 @@ internal unsafe partial class Module
 		} else if ((((*(float*) ((byte*)pColor + 0x8L))) <= 0.0f)) {
 			blue = 0x0;
 		} else {
-			blue = ((uint)((double) (((*(float*) ((byte*)pColor + 0x8L))) * 255.0f + 0.5f)));
+			blue = (uint)(((*(float*) ((byte*)pColor + 0x8L))) * 255.0f + 0.5f);
 		}
 		uint alpha;
 		if ((((*(float*) ((byte*)pColor + 0xcL))) >= 1.0f)) {
@@ -1695,7 +1695,7 @@ internal unsafe partial class Module
 		} else if ((((*(float*) ((byte*)pColor + 0xcL))) <= 0.0f)) {
 			alpha = 0x0;
 		} else {
-			alpha = ((uint)((double) (((*(float*) ((byte*)pColor + 0xcL))) * 255.0f + 0.5f)));
+			alpha = (uint)(((*(float*) ((byte*)pColor + 0xcL))) * 255.0f + 0.5f);
 		}
 		// Packed as ARGB; opaque red (1,0,0,1) gives 0xFFFF0000.
 		return alpha << 24 | red << 16 | green << 8 | blue;

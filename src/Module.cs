@@ -67,10 +67,10 @@ internal unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int MessageBoxA(HWND__* hWnd, sbyte* lpText, sbyte* lpCaption, uint uType);
 
-	// CGame* jt(CGame* pCGame, int value)
+	// CGame* jt(CGame* pCGame, int stage)
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static CGame* jt(CGame* pCGame, int value)
+	public static CGame* jt(CGame* pCGame, int stage)
 	{
 		byte* pGame = (byte*)pCGame;
 		(*(int*) pCGame) = -1;
@@ -86,9 +86,9 @@ internal unsafe partial class Module
 		oz((CSSound*) (pGame + 0x7ccL));
 		fp((CSprite*) (pGame + 0xac0L));
 		SetCurrentDirectoryA(sData);
-		sbyte* stage = (value == 0x0) ? sStage1X : sStage2X;
-		if (ji((CStage*) (pGame + 0x844L), stage) == 0x0) {
-			jv(pCGame, stage);
+		sbyte* fname = (stage == 0x0) ? sStage1X : sStage2X;
+		if (ji((CStage*) (pGame + 0x844L), fname) == 0x0) {
+			jv(pCGame, fname);
 		}
 		if (nd((CSky*) (pGame + 0x898L), sSkyX) == 0x0) {
 			jv(pCGame, sSkyX);
@@ -1013,11 +1013,11 @@ internal unsafe partial class Module
 			// Each entry is 108 bytes; four position vectors sit at 0x00, 0x20, 0x40 and 0x60
 			// inside it and are transformed in place, so calling this twice applies the matrix
 			// twice.
-			byte* vertex = (byte*)((*(int*) (((byte *)@this + 0x50L))) + (int)(i * 108u));
-			D3DXVec3TransformCoord((D3DXVECTOR3*)(vertex), (D3DXVECTOR3*) (vertex), (D3DXMATRIX*)mRot);
-			D3DXVec3TransformCoord((D3DXVECTOR3*)(vertex + 0x20L), (D3DXVECTOR3*) (vertex + 0x20L), (D3DXMATRIX*)mRot);
-			D3DXVec3TransformCoord((D3DXVECTOR3*)(vertex + 0x40L), (D3DXVECTOR3*) (vertex + 0x40L), (D3DXMATRIX*)mRot);
-			D3DXVec3TransformCoord((D3DXVECTOR3*)(vertex + 0x60L), (D3DXVECTOR3*) (vertex + 0x60L), (D3DXMATRIX*)mRot);
+			byte* triangle = (byte*)((*(int*) (((byte *)@this + 0x50L))) + (int)(i * 108u));
+			D3DXVec3TransformCoord((D3DXVECTOR3*)(triangle), (D3DXVECTOR3*) (triangle), (D3DXMATRIX*)mRot);
+			D3DXVec3TransformCoord((D3DXVECTOR3*)(triangle + 0x20L), (D3DXVECTOR3*) (triangle + 0x20L), (D3DXMATRIX*)mRot);
+			D3DXVec3TransformCoord((D3DXVECTOR3*)(triangle + 0x40L), (D3DXVECTOR3*) (triangle + 0x40L), (D3DXMATRIX*)mRot);
+			D3DXVec3TransformCoord((D3DXVECTOR3*)(triangle + 0x60L), (D3DXVECTOR3*) (triangle + 0x60L), (D3DXMATRIX*)mRot);
 		}
 	}
 

@@ -857,8 +857,7 @@ internal unsafe partial class Module
 
 	// CSprite::CSprite()
 	public static CSprite* fp(CSprite* @this) {
-		CSprite* pCSprite = @this;
-		(*(int*) pCSprite) = 0x0;
+		(*(int*) @this) = 0x0;
 		return @this;
 	}
 
@@ -879,8 +878,7 @@ internal unsafe partial class Module
 
 	// void CGameMain::UpdateDirectory()
 	public static void fw(CGameMain* @this) {
-		CGameMain* pCGameMain = @this;
-		SetCurrentDirectoryA((sbyte*) (((byte *)pCGameMain + 8)));
+		SetCurrentDirectoryA((sbyte*) (((byte *)@this + 8)));
 	}
 
 	// HWND__* CGameMain::GetHwnd()
@@ -1099,10 +1097,9 @@ internal unsafe partial class Module
 
 	// THING::THING(THING *this)
 	public static THING* ik(THING* @this) {
-		THING* pTHING = @this;
-		fj((D3DXVECTOR3*)((byte*)pTHING + 0x18L));
-		fh((D3DXMATRIX*)((byte*)pTHING + 0x24L));
-		fh((D3DXMATRIX*)((byte*)pTHING + 0x64L));
+		fj((D3DXVECTOR3*)((byte*)@this + 0x18L));
+		fh((D3DXMATRIX*)((byte*)@this + 0x24L));
+		fh((D3DXMATRIX*)((byte*)@this + 0x64L));
 		// The memset runs after the member constructors and zeroes all 0xa4 bytes, including the
 		// vector and both matrices they just set up.
 		memset( @this, 0x0, 0xa4);
@@ -1206,8 +1203,7 @@ internal unsafe partial class Module
 
 	// void CPartsObjList::vSetListNextEnd()
 	public static void jl(CPartsObjList* @this) {
-		CPartsObjList* pCPartsObjList = @this;
-		(*(int*) (((byte *)pCPartsObjList + 0x4L))) = (*(int*) pCPartsObjList);
+		(*(int*) (((byte *)@this + 0x4L))) = (*(int*) @this);
 	}
 
 	// void CChara::~CChara()
@@ -1218,9 +1214,8 @@ internal unsafe partial class Module
 	// void CSky::~CSky()
 	public static void jn(CSky* @this) {
 		hj((CXFile*)@this);
-		CSky* pCSky = @this;
-		ke((CTexture*) (((byte *)pCSky + 0x54L)));
-		ke((CTexture*) (((byte *)pCSky + 0x88L)));
+		ke((CTexture*) (((byte *)@this + 0x54L)));
+		ke((CTexture*) (((byte *)@this + 0x88L)));
 	}
 
 	// void CSky::UVMove(float plus)
@@ -1238,8 +1233,7 @@ internal unsafe partial class Module
 
 	// CFile::CFile(CFile *this)
 	public static CFile* jr(CFile* @this) {
-		CFile* pCFile = @this;
-		(*(int*) pCFile) = 0x0;
+		(*(int*) @this) = 0x0;
 		return @this;
 	}
 
@@ -1267,16 +1261,15 @@ internal unsafe partial class Module
 		}
 		// The remaining members are released in a fixed order; each call is expected to tolerate
 		// members that were never loaded.
-		CGame* pCGame = @this;
-		ll((CPartsObjList*) (((byte *)pCGame + 0x54L)));
-		mb((CChara*)((byte*)pCGame + 0x400L));
-		od((CTimer*)((byte*)pCGame + 0x76cL));
-		ke((CTexture*) (((byte *)pCGame + 0x808L)));
-		ke((CTexture*) (((byte *)pCGame + 0x7dcL)));
-		it((CModel*)((byte*)pCGame + 0x1fcL));
-		pb((CSSound*) (((byte *)pCGame + 0x7bcL)));
-		pb((CSSound*) (((byte *)pCGame + 0x7c4L)));
-		pb((CSSound*) (((byte *)pCGame + 0x7ccL)));
+		ll((CPartsObjList*) (((byte *)@this + 0x54L)));
+		mb((CChara*)((byte*)@this + 0x400L));
+		od((CTimer*)((byte*)@this + 0x76cL));
+		ke((CTexture*) (((byte *)@this + 0x808L)));
+		ke((CTexture*) (((byte *)@this + 0x7dcL)));
+		it((CModel*)((byte*)@this + 0x1fcL));
+		pb((CSSound*) (((byte *)@this + 0x7bcL)));
+		pb((CSSound*) (((byte *)@this + 0x7c4L)));
+		pb((CSSound*) (((byte *)@this + 0x7ccL)));
 	}
 
 	// float sinf (float _X)
@@ -1332,8 +1325,7 @@ internal unsafe partial class Module
 
 	// _D3DXFRAME::_D3DXFRAME(this)
 	public static _D3DXFRAME* km(_D3DXFRAME* @this) {
-		_D3DXFRAME* p_D3DXFRAME = @this;
-		fh((D3DXMATRIX*)((byte*)p_D3DXFRAME + 0x4L));
+		fh((D3DXMATRIX*)((byte*)@this + 0x4L));
 		return @this;
 	}
 
@@ -1432,8 +1424,7 @@ internal unsafe partial class Module
 		if ((pParts == null)) {
 			result = 0x0;
 		} else {
-			CPartsObject* pCPartsObject = @this;
-			(*(int*) pCPartsObject) = (int)(pParts);
+			(*(int*) @this) = (int)(pParts);
 			result = 0x1;
 		}
 		return result;
@@ -1453,8 +1444,7 @@ internal unsafe partial class Module
 		} else {
 			la(@this, No);
 			lb(@this, mat);
-			CPartsObject* pCPartsObject = @this;
-			(*(int*) (((byte *)pCPartsObject + 0x5cL))) = (int)(workflg);
+			(*(int*) (((byte *)@this + 0x5cL))) = (int)(workflg);
 			result = 0x1;
 		}
 		return result;
@@ -1858,8 +1848,7 @@ internal unsafe partial class Module
 	// WaveSoundRead::WaveSoundRead(WaveSoundRead *this)
 	public static CWaveSoundRead* pe(CWaveSoundRead* @this)
 	{
-		CWaveSoundRead* pCWaveSoundRead = @this;
-		(*(int*) pCWaveSoundRead) = 0x0;
+		(*(int*) @this) = 0x0;
 		return @this;
 	}
 
